@@ -80,7 +80,7 @@ namespace WeatherMatePortableInstaller {
 					File.Delete(tempFile);
 
 					// Report progress
-					progressPct = (i * 100 / _files.Count) / 3;
+					progressPct = ((i + 1) * 100 / _files.Count) / 3;
 					progress = new AsyncInstallerProgress(AsyncInstallerPhase.Downloading, progressPct, null);
 					this.ReportProgress(progressPct, progress);
 				}

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.ComponentModel;
 using Xunit;
 
 namespace WeatherMatePortableInstaller.Tests
@@ -27,10 +26,11 @@ namespace WeatherMatePortableInstaller.Tests
             string folder = Helpers.NewFolder();
             using (StandIn standIn = new StandIn())
             {
-                AsyncInstallerProgress result = Run(new AsyncInstaller(Served().Select(standIn.Url), true, folder));
+                string[] served = Served();
+                AsyncInstallerProgress result = Run(new AsyncInstaller(served.Select(standIn.Url), true, folder));
 
                 Assert.Equal(AsyncInstallerPhase.Completed, result.Phase);
-                foreach (string name in Served())
+                foreach (string name in served)
                 {
                     string installed = Path.Combine(folder, name.EndsWith(".pdf") ? Path.ChangeExtension(name, ".pdb") : name);
                     Assert.Equal(File.ReadAllBytes(Path.Combine(StandIn.DataFolder, name)), File.ReadAllBytes(installed));

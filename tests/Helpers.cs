@@ -42,7 +42,8 @@ namespace WeatherMatePortableInstaller.Tests
     /// </summary>
     sealed class StandIn : IDisposable
     {
-        public static readonly string DataFolder = Path.Combine(Root(), "stubs", "downloads", "wm", "data");
+        private static readonly string Stubs = Path.Combine(Root(), "stubs");
+        public static readonly string DataFolder = Path.Combine(Stubs, "downloads", "wm", "data");
 
         private readonly IWebProxy _proxy = WebRequest.DefaultWebProxy;
         private readonly Process _server;
@@ -50,7 +51,7 @@ namespace WeatherMatePortableInstaller.Tests
 
         public StandIn(string missing = null)
         {
-            string served = Path.Combine(Root(), "stubs", "downloads");
+            string served = Path.Combine(Stubs, "downloads");
             if (missing != null)
             {
                 served = Helpers.NewFolder();
@@ -65,7 +66,7 @@ namespace WeatherMatePortableInstaller.Tests
             _port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
 
-            string script = Path.Combine(Root(), "stubs", "download_server.py");
+            string script = Path.Combine(Stubs, "download_server.py");
             _server = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" " + _port + " \"" + served + "\"") { UseShellExecute = false });
             Helpers.Until(() => { try { new TcpClient("127.0.0.1", _port).Close(); return true; } catch (SocketException) { return false; } });
 

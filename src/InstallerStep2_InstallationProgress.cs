@@ -21,10 +21,10 @@ namespace WeatherMatePortableInstaller {
 
             // Kick off the background installer
             List<string> files = new List<string>();
-            files.Add(@"http://downloads.example/wm/data/WeatherMate4.exe");
-            files.Add(@"http://downloads.example/wm/data/Interop.Shell32.dll");
-            files.Add(@"http://downloads.example/wm/data/WeatherMate4.pdf");
-            files.Add(@"http://downloads.example/wm/data/ReadMe.txt");
+            files.Add(@"https://downloads.example/wm/data/WeatherMate4.exe");
+            files.Add(@"https://downloads.example/wm/data/Interop.Shell32.dll");
+            files.Add(@"https://downloads.example/wm/data/WeatherMate4.pdf");
+            files.Add(@"https://downloads.example/wm/data/ReadMe.txt");
 
             _installer = new AsyncInstaller(files, model.FreshInstall, model.InstallDirectory);
             _installer.ProgressChanged += new ProgressChangedEventHandler(_installer_ProgressChanged);

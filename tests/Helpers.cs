@@ -2,7 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -38,14 +40,17 @@ namespace WeatherMatePortableInstaller.Tests
     /// <summary>
     /// Runs the stand-in download server of stubs/ on a free port of 127.0.0.1, serving the
     /// placeholder files (all but one, when one is named), and points WebRequest.DefaultWebProxy
-    /// at it, as http_proxy does for the start command.
+    /// at it, as http_proxy does for the start command. Its certificate for downloads.example is
+    /// made once and trusted by these tests alone, as the start command trusts its own.
     /// </summary>
     sealed class StandIn : IDisposable
     {
         private static readonly string Stubs = Path.Combine(Root(), "stubs");
         public static readonly string DataFolder = Path.Combine(Stubs, "downloads", "wm", "data");
+        private static readonly string Certs = MakeCertificate();
 
         private readonly IWebProxy _proxy = WebRequest.DefaultWebProxy;
+        private readonly RemoteCertificateValidationCallback _validation = ServicePointManager.ServerCertificateValidationCallback;
         private readonly Process _server;
         private readonly int _port;
 
@@ -67,10 +72,13 @@ namespace WeatherMatePortableInstaller.Tests
             listener.Stop();
 
             string script = Path.Combine(Stubs, "download_server.py");
-            _server = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" " + _port + " \"" + served + "\"") { UseShellExecute = false });
+            _server = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" " + _port + " \"" + served + "\" \"" + Certs + "/cert.pem\" \"" + Certs + "/key.pem\"") { UseShellExecute = false });
             Helpers.Until(() => { try { new TcpClient("127.0.0.1", _port).Close(); return true; } catch (SocketException) { return false; } });
 
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", _port);
+            X509Certificate trusted = new X509Certificate(Certs + "/cert.pem");
+            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) =>
+                errors == SslPolicyErrors.None || (errors == SslPolicyErrors.RemoteCertificateChainErrors && certificate.Equals(trusted));
         }
 
         public string Url(string name)
@@ -81,8 +89,19 @@ namespace WeatherMatePortableInstaller.Tests
         public void Dispose()
         {
             WebRequest.DefaultWebProxy = _proxy;
+            ServicePointManager.ServerCertificateValidationCallback = _validation;
             _server.Kill();
             _server.WaitForExit();
+        }
+
+        private static string MakeCertificate()
+        {
+            string certs = Helpers.NewFolder();
+            Process openssl = Process.Start(new ProcessStartInfo("openssl", "req -x509 -newkey rsa:2048 -nodes -days 1 -subj /CN=downloads.example"
+                + " -addext subjectAltName=DNS:downloads.example -keyout \"" + certs + "/key.pem\" -out \"" + certs + "/cert.pem\"") { UseShellExecute = false, RedirectStandardError = true });
+            openssl.StandardError.ReadToEnd();
+            openssl.WaitForExit();
+            return certs;
         }
 
         private static string Root()

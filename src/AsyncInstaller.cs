@@ -35,6 +35,7 @@ namespace WeatherMatePortableInstaller {
 			List<FileData> files = new List<FileData>();
 			int progressPct = 0;
 			AsyncInstallerProgress progress = null;
+			string tempFile = null;
 
 			try {
 				if (!NetworkHelper.IsConnectedToInternet()) {
@@ -55,7 +56,7 @@ namespace WeatherMatePortableInstaller {
 					byte[] buffer = new byte[32768];
 
 					// Save the response into a file
-					string tempFile = Path.GetTempFileName();
+					tempFile = Path.GetTempFileName();
 					using (Stream st = response.GetResponseStream())
 					using (FileStream fs = new FileStream(tempFile, FileMode.Create)) {
 						int read;
@@ -147,6 +148,10 @@ namespace WeatherMatePortableInstaller {
 				progress = new AsyncInstallerProgress(ExceptionHelper.GetFullMessage(ex));
 				e.Result = progress;
 				this.ReportProgress(100, progress);
+			}
+			finally {
+				// Delete the temp file that a cancel or an error mid-download left behind
+				if (tempFile != null) File.Delete(tempFile);
 			}
 		}
 

@@ -151,13 +151,17 @@ namespace WeatherMatePortableInstaller
 			byte[] data = null;
 			if(phase == WebDownloadPhase.Completed)
 			{
-				// Only a completed download is read into memory and its temp file deleted; after a
-				// cancel or error the file is left alone and Data stays null.
+				// Only a completed download is read into memory; after a cancel or error Data stays
+				// null. The temp file is deleted either way.
 				if(System.IO.File.Exists(_filename))
 				{
 					data = System.IO.File.ReadAllBytes(_filename);
 					System.IO.File.Delete(_filename);
 				}
+			}
+			else if(System.IO.File.Exists(_filename))
+			{
+				System.IO.File.Delete(_filename);
 			}
 
 			WebDownloadProgress status = new WebDownloadProgress(_url, phase, _totalBytesToDownload, _bytesDownloaded, _tmStarted, DateTime.Now, data, e.Error);

@@ -48,6 +48,7 @@ namespace WeatherMatePortableInstaller.Tests
         private static readonly string Stubs = Path.Combine(Root(), "stubs");
         public static readonly string DataFolder = Path.Combine(Stubs, "downloads", "wm", "data");
         private static readonly string Certs = MakeCertificate();
+        private static readonly X509Certificate Trusted = new X509Certificate(Certs + "/cert.pem");
 
         private readonly IWebProxy _proxy = WebRequest.DefaultWebProxy;
         private readonly RemoteCertificateValidationCallback _validation = ServicePointManager.ServerCertificateValidationCallback;
@@ -76,9 +77,8 @@ namespace WeatherMatePortableInstaller.Tests
             Helpers.Until(() => { try { new TcpClient("127.0.0.1", _port).Close(); return true; } catch (SocketException) { return false; } });
 
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", _port);
-            X509Certificate trusted = new X509Certificate(Certs + "/cert.pem");
             ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) =>
-                errors == SslPolicyErrors.None || (errors == SslPolicyErrors.RemoteCertificateChainErrors && certificate.Equals(trusted));
+                errors == SslPolicyErrors.None || (errors == SslPolicyErrors.RemoteCertificateChainErrors && certificate.Equals(Trusted));
         }
 
         public string Url(string name)

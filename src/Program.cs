@@ -19,7 +19,7 @@ namespace WeatherMatePortableInstaller {
 			InstallerModel model = new InstallerModel();
 
             string[] args = Environment.GetCommandLineArgs();
-            model.FreshInstall = args.Length == 2 ? false : true;
+            model.FreshInstall = args.Length != 2;
             if (args.Length == 2)
                 model.InstallDirectory = args[1];
             

@@ -163,25 +163,23 @@ namespace WeatherMatePortableInstaller
         /// </summary>
         private void UpdateNavigationButtons()
         {
-            IWizardStep<InstallerModel> currStep = _currentStep;
-
-            WizardNavigationButtonState buttonState = currStep.GetNavigationButtonState(WizardNavigationButton.Back);
+            WizardNavigationButtonState buttonState = _currentStep.GetNavigationButtonState(WizardNavigationButton.Back);
             _btnBack.Enabled = buttonState.IsEnabled;
             _btnBack.Visible = buttonState.IsVisible;
 
-            buttonState = currStep.GetNavigationButtonState(WizardNavigationButton.Next);
+            buttonState = _currentStep.GetNavigationButtonState(WizardNavigationButton.Next);
             _btnNext.Enabled = buttonState.IsEnabled;
             _btnNext.Visible = buttonState.IsVisible;
 
-            buttonState = currStep.GetNavigationButtonState(WizardNavigationButton.Finish);
+            buttonState = _currentStep.GetNavigationButtonState(WizardNavigationButton.Finish);
             _btnFinish.Enabled = buttonState.IsEnabled;
             _btnFinish.Visible = buttonState.IsVisible;
 
-            buttonState = currStep.GetNavigationButtonState(WizardNavigationButton.Cancel);
+            buttonState = _currentStep.GetNavigationButtonState(WizardNavigationButton.Cancel);
             _btnCancel.Enabled = buttonState.IsEnabled;
             _btnCancel.Visible = buttonState.IsVisible;
 
-            buttonState = currStep.GetNavigationButtonState(WizardNavigationButton.Close);
+            buttonState = _currentStep.GetNavigationButtonState(WizardNavigationButton.Close);
             _btnClose.Enabled = buttonState.IsEnabled;
             _btnClose.Visible = buttonState.IsVisible;
         }

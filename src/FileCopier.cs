@@ -17,7 +17,6 @@ namespace WeatherMatePortableInstaller
             String errorMessage = null;
 
             //Copy files with progress reporting and cancellation support
-            List<FileData> copiedFiles = new List<FileData>();
             try
             {
                 Int32 numOfFiles = filesToCopy.Count();
@@ -36,9 +35,6 @@ namespace WeatherMatePortableInstaller
 
                     //Update progress
                     bkgWorker.ReportProgress(((i + 1) * 100) / numOfFiles);
-
-                    //Update list of copied files
-                    copiedFiles.Add(file);
 
                     //Check for cancellation
                     if (bkgWorker.CancellationPending)
